@@ -2,6 +2,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
 {
 	using System.Runtime.CompilerServices;
 	using System.Runtime.InteropServices;
+	using Privevex.NOAHlink.Interop.HI_Async;
 
 	[ComSourceInterfaces("Privevex.NOAHlink.Interop.HI_General._IGeneralEvents\0\0")]
 	[ClassInterface(ClassInterfaceType.None)]

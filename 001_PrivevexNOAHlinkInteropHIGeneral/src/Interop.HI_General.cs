@@ -1,6 +1,7 @@
 namespace Privevex.NOAHlink.Interop.HI_General {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Privevex.NOAHlink.Interop.HI_Async;
     
     
     /// <summary>

@@ -260,7 +260,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
 
         public void Dispose()
         {
-            this.Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             // Stops the runtime from running the finalizer again after the cleanup above.
             GC.SuppressFinalize(this);
         }

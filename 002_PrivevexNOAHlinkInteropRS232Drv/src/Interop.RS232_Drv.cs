@@ -426,6 +426,10 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         [global::System.Runtime.InteropServices.DispIdAttribute(13)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern void ResetBaudrate();
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _INOAHlink_Ch_DrvEvents_OnDataEventHandler OnData;
+        [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+        public virtual extern event _INOAHlink_Ch_DrvEvents_OnChannelErrorEventHandler OnChannelError;
         /// <summary>
         /// These explicit implementations serve callers that hold the object as INOAHlink_Ch_Drv.
         /// Because INOAHlink_Ch_Drv2 hides the base members with new, the public methods above
@@ -501,10 +505,28 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     }
 
     /// <summary>
+    /// The events of _INOAHlink_Ch_DrvEvents as .NET events. ComEventInterface names the provider
+    /// that the runtime creates when a handler is added to a NOAHlink_RS232_DrvClass event.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComEventInterfaceAttribute(typeof(_INOAHlink_Ch_DrvEvents), typeof(_INOAHlink_Ch_DrvEvents_EventProvider))]
+    public interface _INOAHlink_Ch_DrvEvents_Event {
+        event _INOAHlink_Ch_DrvEvents_OnDataEventHandler OnData;
+        event _INOAHlink_Ch_DrvEvents_OnChannelErrorEventHandler OnChannelError;
+    }
+
+    /// <summary>
+    /// Coclass interface: new NOAHlink_RS232_Drv() creates a NOAHlink_RS232_DrvClass through COM.
+    /// </summary>
+    [global::System.Runtime.InteropServices.ComImportAttribute()]
+    [global::System.Runtime.InteropServices.GuidAttribute("4461E345-A678-4E1F-BB5D-D86B2E80FAEA")]
+    [global::System.Runtime.InteropServices.CoClassAttribute(typeof(NOAHlink_RS232_DrvClass))]
+    public interface NOAHlink_RS232_Drv : Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv2, _INOAHlink_Ch_DrvEvents_Event {
+    }
+
+    /// <summary>
     /// ComVisible(false) keeps these delegate types out of any type library exported from this
     /// assembly; they exist only for managed subscribers.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)16)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _INOAHlink_Ch_DrvEvents_OnChannelErrorEventHandler([global::System.Runtime.InteropServices.InAttribute()] int hresult_error);
 
@@ -512,7 +534,6 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     /// The ref parameter mirrors OnData, so a replacement array assigned by a handler flows back to
     /// the driver.
     /// </summary>
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)16)]
     [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void _INOAHlink_Ch_DrvEvents_OnDataEventHandler([global::System.Runtime.InteropServices.InAttribute(), global::System.Runtime.InteropServices.OutAttribute()] ref byte[] psaData);
 }

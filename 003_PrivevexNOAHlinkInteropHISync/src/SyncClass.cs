@@ -128,5 +128,16 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
         /// </summary>
         [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern void SendData(byte hNOAHlink, byte EventID, int NoOfBits, ref byte[] Data);
+        // Events
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ISyncEvents_OnChannelErrorEventHandler OnChannelError;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ISyncEvents_OnUserEventEventHandler OnUserEvent;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ISyncEvents_OnPowerOffEventHandler OnPowerOff;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ISyncEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+        [method: MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        public virtual extern event _ISyncEvents_OnSysErrorEventHandler OnSysError;
     }
 }

@@ -359,6 +359,62 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			m_ConnectionPointContainer = (UCOMIConnectionPointContainer)container;
 		}
 
+		// The _ISyncEvents_Event events, each forwarding to its add_ and remove_ method above.
+		event _ISyncEvents_OnChannelErrorEventHandler _ISyncEvents_Event.OnChannelError
+		{
+			add { add_OnChannelError(value); }
+			remove { remove_OnChannelError(value); }
+		}
+		event _ISyncEvents_OnUserEventEventHandler _ISyncEvents_Event.OnUserEvent
+		{
+			add { add_OnUserEvent(value); }
+			remove { remove_OnUserEvent(value); }
+		}
+		event _ISyncEvents_OnPowerOffEventHandler _ISyncEvents_Event.OnPowerOff
+		{
+			add { add_OnPowerOff(value); }
+			remove { remove_OnPowerOff(value); }
+		}
+		event _ISyncEvents_OnBatteryStatusEventHandler _ISyncEvents_Event.OnBatteryStatus
+		{
+			add { add_OnBatteryStatus(value); }
+			remove { remove_OnBatteryStatus(value); }
+		}
+		event _ISyncEvents_OnSysErrorEventHandler _ISyncEvents_Event.OnSysError
+		{
+			add { add_OnSysError(value); }
+			remove { remove_OnSysError(value); }
+		}
+
+		/// <summary>
+		/// Unadvises every sink still listed and releases the connection point. It also runs on the
+		/// finalizer thread, so failures are swallowed.
+		/// </summary>
+		~_ISyncEvents_EventProvider()
+		{
+			System.Threading.Monitor.Enter(this);
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					int count = m_aEventSinkHelpers.Count;
+					for (int loop = 0; loop < count; loop++)
+					{
+						_ISyncEvents_SinkHelper helper = (_ISyncEvents_SinkHelper)m_aEventSinkHelpers[loop];
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+					}
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (Exception)
+			{
+			}
+			finally
+			{
+				System.Threading.Monitor.Exit(this);
+			}
+		}
+
 		public void Dispose() 
 		{
 			typeof(object).GetMethod("Finalize", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(this, null);

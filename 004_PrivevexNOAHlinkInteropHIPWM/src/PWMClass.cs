@@ -4,6 +4,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
     using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Privevex.NOAHlink.Interop.HI_Async;
 
     /// <summary>
     /// CLSID that the runtime passes to COM activation when this class is created with new. It must
@@ -84,7 +85,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
         [DispId(10)]
-        public virtual extern void SetClockSpecification([In] byte hNOAHlink, [In] Pin Pin, [In] CLOCK_TYPE Trans,
+        public virtual extern void SetClockSpecification([In] byte hNOAHlink, [In] PIN Pin, [In] CLOCK_TYPE Trans,
                                                          [In] CLOCK_TERMINATION Termination);
 
         [MethodImpl(MethodImplOptions.InternalCall,
@@ -95,7 +96,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
         [DispId(12)]
-        public virtual extern void SetOutputDataLines([In] byte hNOAHlink, [In] Pin Pin, [In] LEVEL LEVEL);
+        public virtual extern void SetOutputDataLines([In] byte hNOAHlink, [In] PIN Pin, [In] LEVEL LEVEL);
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
@@ -239,6 +240,30 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         #endregion IPWM3 Implementation
 
+        #region _IPWMEvents_Event Implementation
+
+        [method: MethodImpl(MethodImplOptions.InternalCall,
+            MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _IPWMEvents_OnChannelErrorEventHandler OnChannelError;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall,
+            MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _IPWMEvents_OnUserEventEventHandler OnUserEvent;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall,
+            MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _IPWMEvents_OnPowerOffEventHandler OnPowerOff;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall,
+            MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _IPWMEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+
+        [method: MethodImpl(MethodImplOptions.InternalCall,
+            MethodCodeType = MethodCodeType.Runtime)]
+        public virtual extern event _IPWMEvents_OnSysErrorEventHandler OnSysError;
+
+        #endregion _IPWMEvents_Event Implementation
+
         #region Explicit interface modules
 
         /// <summary>
@@ -294,7 +319,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
-        extern void IPWM.SetClockSpecification([In] byte hNOAHlink, [In] Pin Pin, [In] CLOCK_TYPE Trans,
+        extern void IPWM.SetClockSpecification([In] byte hNOAHlink, [In] PIN Pin, [In] CLOCK_TYPE Trans,
                                                [In] CLOCK_TERMINATION Termination);
 
         [MethodImpl(MethodImplOptions.InternalCall,
@@ -303,7 +328,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
-        extern void IPWM.SetOutputDataLines([In] byte hNOAHlink, [In] Pin Pin, [In] LEVEL LEVEL);
+        extern void IPWM.SetOutputDataLines([In] byte hNOAHlink, [In] PIN Pin, [In] LEVEL LEVEL);
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
@@ -455,7 +480,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
-        extern void IPWM2.SetClockSpecification([In] byte hNOAHlink, [In] Pin Pin, [In] CLOCK_TYPE Trans,
+        extern void IPWM2.SetClockSpecification([In] byte hNOAHlink, [In] PIN Pin, [In] CLOCK_TYPE Trans,
                                                 [In] CLOCK_TERMINATION Termination);
 
         [MethodImpl(MethodImplOptions.InternalCall,
@@ -464,7 +489,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
-        extern void IPWM2.SetOutputDataLines([In] byte hNOAHlink, [In] Pin Pin, [In] LEVEL LEVEL);
+        extern void IPWM2.SetOutputDataLines([In] byte hNOAHlink, [In] PIN Pin, [In] LEVEL LEVEL);
 
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]

@@ -4,6 +4,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Privevex.NOAHlink.Interop.HI_Async;
     
     
     /// <summary>
@@ -63,7 +64,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [DispIdAttribute(10)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        void SetClockSpecification([InAttribute()] byte hNOAHlink, [InAttribute()] Pin Pin, [InAttribute()] CLOCK_TYPE Trans, [InAttribute()] CLOCK_TERMINATION Termination);
+        void SetClockSpecification([InAttribute()] byte hNOAHlink, [InAttribute()] PIN Pin, [InAttribute()] CLOCK_TYPE Trans, [InAttribute()] CLOCK_TERMINATION Termination);
 
         [DispIdAttribute(11)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
@@ -71,7 +72,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         [DispIdAttribute(12)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]
-        void SetOutputDataLines([InAttribute()] byte hNOAHlink, [InAttribute()] Pin Pin, [InAttribute()] LEVEL LEVEL);
+        void SetOutputDataLines([InAttribute()] byte hNOAHlink, [InAttribute()] PIN Pin, [InAttribute()] LEVEL LEVEL);
 
         [DispIdAttribute(13)]
         [MethodImplAttribute(MethodImplOptions.InternalCall)]

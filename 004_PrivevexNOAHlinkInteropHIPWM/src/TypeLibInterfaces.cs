@@ -2,6 +2,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 {
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
+    using Privevex.NOAHlink.Interop.HI_Async;
 
     /// <summary>
     /// Dual, dispatchable interface (4160 is FDual plus FDispatchable). The Guid is the IID the
@@ -50,13 +51,13 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         void SetIOSpecification([In] byte hNOAHlink, [In] IOState State, [In] LevelSelect LSelect, [In] Pull PSelect);
         [DispId(10)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void SetClockSpecification([In] byte hNOAHlink, [In] Pin Pin, [In] CLOCK_TYPE Trans, [In] CLOCK_TERMINATION Termination);
+        void SetClockSpecification([In] byte hNOAHlink, [In] PIN Pin, [In] CLOCK_TYPE Trans, [In] CLOCK_TERMINATION Termination);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(11)]
         void GetInputDataLines([In] byte hNOAHlink, out byte PIN3, out byte PIN4);
         [DispId(12)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void SetOutputDataLines([In] byte hNOAHlink, [In] Pin Pin, [In] LEVEL LEVEL);
+        void SetOutputDataLines([In] byte hNOAHlink, [In] PIN Pin, [In] LEVEL LEVEL);
         [DispId(13)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void EnableIO([In] byte hNOAHlink, [In] int EnableIO);
@@ -195,13 +196,13 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         void SetIOSpecification([In] byte hNOAHlink, [In] IOState State, [In] LevelSelect LSelect, [In] Pull PSelect);
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(10)]
-        void SetClockSpecification([In] byte hNOAHlink, [In] Pin Pin, [In] CLOCK_TYPE Trans, [In] CLOCK_TERMINATION Termination);
+        void SetClockSpecification([In] byte hNOAHlink, [In] PIN Pin, [In] CLOCK_TYPE Trans, [In] CLOCK_TERMINATION Termination);
         [DispId(11)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void GetInputDataLines([In] byte hNOAHlink, out byte PIN3, out byte PIN4);
         [DispId(12)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void SetOutputDataLines([In] byte hNOAHlink, [In] Pin Pin, [In] LEVEL LEVEL);
+        void SetOutputDataLines([In] byte hNOAHlink, [In] PIN Pin, [In] LEVEL LEVEL);
         [DispId(13)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void EnableIO([In] byte hNOAHlink, [In] int EnableIO);
@@ -270,5 +271,64 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(35)]
         void SetPWMTiming([In] byte hNOAHlink, [In] int PrescalingTx, [In] int TimingDataTx, [In] int SymbolTimeoutTx, [In] int PrescalingRx, [In] int TimingDataRx, [In] int SymbolTimeoutRx, [In] int InitialTimeout);
+    }
+
+    /// <summary>
+    /// Coclass interface: new PWM() creates a PWMClass through COM.
+    /// </summary>
+    [Guid("637703E7-8C56-4E49-944B-8C6D81CEC9C3")]
+    [ComImport]
+    [CoClass(typeof(PWMClass))]
+    public interface PWM : IPWM3, _IPWMEvents_Event
+    {
+    }
+
+    /// <summary>
+    /// Outgoing dispatch interface that the component calls; handlers are matched by DispId.
+    /// </summary>
+    [Guid("64D7FCEE-79D1-11D5-9D21-00D0B76688DD")]
+    [InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
+    [ComImport]
+    public interface _IPWMEvents
+    {
+        [DispId(1)]
+        void OnSysError([In] NOAHlinkEvents NOAHlinkEvent, [In] int Location, [In, MarshalAs(UnmanagedType.BStr)] string EventString);
+        [DispId(2)]
+        void OnBatteryStatus([In] int BatteryLow, [In] int ReminderMinutes, [In] int ShowMessageBox, [In, MarshalAs(UnmanagedType.BStr)] string Message);
+        [DispId(3)]
+        void OnPowerOff([In] PowerOffSource Source);
+        [DispId(4)]
+        void OnUserEvent([In] byte SenderTask, [In] int Param1, [In] int Param2, [In] int Param3, [In] int Param4);
+        [DispId(5)]
+        void OnChannelError([In] int hr, [In, MarshalAs(UnmanagedType.BStr)] string Message);
+    }
+
+    [ComVisible(false)]
+    public delegate void _IPWMEvents_OnSysErrorEventHandler([In] NOAHlinkEvents NOAHlinkEvent, [In] int Location, [In, MarshalAs(UnmanagedType.BStr)] string EventString);
+
+    [ComVisible(false)]
+    public delegate void _IPWMEvents_OnBatteryStatusEventHandler([In] int BatteryLow, [In] int ReminderMinutes, [In] int ShowMessageBox, [In, MarshalAs(UnmanagedType.BStr)] string Message);
+
+    [ComVisible(false)]
+    public delegate void _IPWMEvents_OnPowerOffEventHandler([In] PowerOffSource Source);
+
+    [ComVisible(false)]
+    public delegate void _IPWMEvents_OnUserEventEventHandler([In] byte SenderTask, [In] int Param1, [In] int Param2, [In] int Param3, [In] int Param4);
+
+    [ComVisible(false)]
+    public delegate void _IPWMEvents_OnChannelErrorEventHandler([In] int hr, [In, MarshalAs(UnmanagedType.BStr)] string Message);
+
+    /// <summary>
+    /// The events of _IPWMEvents as .NET events. ComEventInterface names the provider that the
+    /// runtime creates when a handler is added to a PWMClass event.
+    /// </summary>
+    [ComEventInterface(typeof(_IPWMEvents), typeof(_IPWMEvents_EventProvider))]
+    public interface _IPWMEvents_Event
+    {
+        event _IPWMEvents_OnChannelErrorEventHandler OnChannelError;
+        event _IPWMEvents_OnUserEventEventHandler OnUserEvent;
+        event _IPWMEvents_OnPowerOffEventHandler OnPowerOff;
+        event _IPWMEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+        event _IPWMEvents_OnSysErrorEventHandler OnSysError;
     }
 }

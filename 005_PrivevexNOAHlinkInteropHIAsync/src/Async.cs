@@ -187,26 +187,43 @@ namespace Privevex.NOAHlink.Interop.HI_Async {
     }
     
     /// <summary>
+    /// The events of _IAsyncEvents as .NET events; ComEventInterface names the provider that the
+    /// runtime creates when a handler is added to an AsyncClass event.
+    /// </summary>
+    [ComEventInterface(typeof(_IAsyncEvents), typeof(_IAsyncEvents_EventProvider))]
+    public interface _IAsyncEvents_Event {
+        event _IAsyncEvents_OnChannelErrorEventHandler OnChannelError;
+        event _IAsyncEvents_OnUserEventEventHandler OnUserEvent;
+        event _IAsyncEvents_OnPowerOffEventHandler OnPowerOff;
+        event _IAsyncEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+        event _IAsyncEvents_OnSysErrorEventHandler OnSysError;
+    }
+    
+    /// <summary>
+    /// Coclass interface: new Async() creates an AsyncClass through COM.
+    /// </summary>
+    [ComImport]
+    [Guid("0837C752-5C16-413F-940B-380C34A37123")]
+    [CoClass(typeof(AsyncClass))]
+    public interface Async : IAsync, _IAsyncEvents_Event {
+    }
+    
+    /// <summary>
     /// Handler types for the events of _IAsyncEvents, one per method, with the same parameters.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAsyncEvents_OnSysErrorEventHandler([In] NOAHlinkEvents NOAHlinkEvent, [In] int Location, [In, MarshalAs(UnmanagedType.BStr)] string EventString);
     
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAsyncEvents_OnBatteryStatusEventHandler([In] int BatteryLow, [In] int ReminderMinutes, [In] int ShowMessageBox, [In, MarshalAs(UnmanagedType.BStr)] string Message);
     
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAsyncEvents_OnPowerOffEventHandler([In] PowerOffSource Source);
     
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     [ComVisible(false)]
     public delegate void _IAsyncEvents_OnUserEventEventHandler([In] byte SenderTask, [In] int Param1, [In] int Param2, [In] int Param3, [In] int Param4);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FHidden)]
     public delegate void _IAsyncEvents_OnChannelErrorEventHandler([In] int hr, [In, MarshalAs(UnmanagedType.BStr)] string Message);
     
     /// <summary>

@@ -241,6 +241,12 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         [DispIdAttribute(35)]
         public virtual extern void GetFreeMem(out int Free32WordBlocks, out int Free128WordBlocks, out int Free512WordBlocks, out int Free2048WordBlocks, out int LargestFreeXBlock, out int LargestFreeYBlock, out int LargestFreePBlock);
+        
+        public virtual extern event _IAsyncEvents_OnChannelErrorEventHandler OnChannelError;
+        public virtual extern event _IAsyncEvents_OnUserEventEventHandler OnUserEvent;
+        public virtual extern event _IAsyncEvents_OnPowerOffEventHandler OnPowerOff;
+        public virtual extern event _IAsyncEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+        public virtual extern event _IAsyncEvents_OnSysErrorEventHandler OnSysError;
     }
     
     /// <summary>

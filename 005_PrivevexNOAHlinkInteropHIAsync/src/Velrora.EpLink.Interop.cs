@@ -305,7 +305,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 		{
 			// Cleanup runs once here. SuppressFinalize then keeps the finalizer from running it a
 			// second time.
-			Finalize();
+			typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
 			System.GC.SuppressFinalize(this);
 		}
 	}

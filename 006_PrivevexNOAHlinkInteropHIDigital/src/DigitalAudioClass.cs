@@ -81,5 +81,16 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
     [DispId(0x18), MethodImpl(MethodImplOptions.InternalCall)]
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string GetErrorString([In] int hr);
+    // Events
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event _IDigitalAudioEvents_OnChannelErrorEventHandler OnChannelError;
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event _IDigitalAudioEvents_OnUserEventEventHandler OnUserEvent;
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event _IDigitalAudioEvents_OnPowerOffEventHandler OnPowerOff;
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event _IDigitalAudioEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+    [method: MethodImpl(MethodImplOptions.InternalCall)]
+    public virtual extern event _IDigitalAudioEvents_OnSysErrorEventHandler OnSysError;
   }
 }

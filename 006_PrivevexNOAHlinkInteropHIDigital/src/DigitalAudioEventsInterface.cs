@@ -32,27 +32,35 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
     }
     
     /// <summary>
-    /// TypeLibType 16 hides the delegate in type libraries, and ComVisible false keeps it out of
-    /// COM.
+    /// The events of _IDigitalAudioEvents as .NET events. ComEventInterface names the provider
+    /// that the runtime creates when a handler is added to a DigitalAudioClass event.
+    /// </summary>
+    [ComEventInterface(typeof(_IDigitalAudioEvents), typeof(_IDigitalAudioEvents_EventProvider))]
+    public interface _IDigitalAudioEvents_Event
+    {
+        event _IDigitalAudioEvents_OnChannelErrorEventHandler OnChannelError;
+        event _IDigitalAudioEvents_OnUserEventEventHandler OnUserEvent;
+        event _IDigitalAudioEvents_OnPowerOffEventHandler OnPowerOff;
+        event _IDigitalAudioEvents_OnBatteryStatusEventHandler OnBatteryStatus;
+        event _IDigitalAudioEvents_OnSysErrorEventHandler OnSysError;
+    }
+    
+    /// <summary>
+    /// ComVisible false keeps these delegates out of COM; they exist only for managed handlers.
     /// </summary>
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void _IDigitalAudioEvents_OnSysErrorEventHandler([In] NOAHlinkEvents NOAHlinkEvent, [In] int Location, [In, MarshalAs(UnmanagedType.BStr)] string EventString);
     
-    [TypeLibType(16)]
     [ComVisible(false)]
     public delegate void _IDigitalAudioEvents_OnBatteryStatusEventHandler([In] int BatteryLow, [In] int ReminderMinutes, [In] int ShowMessageBox, [In, MarshalAs(UnmanagedType.BStr)] string Message);
     
-    [TypeLibType(16)]
     [ComVisible(false)]
     public delegate void _IDigitalAudioEvents_OnPowerOffEventHandler([In] PowerOffSource Source);
     
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void _IDigitalAudioEvents_OnUserEventEventHandler([In] byte SenderTask, [In] int Param1, [In] int Param2, [In] int Param3, [In] int Param4);
     
     [ComVisible(false)]
-    [TypeLibType(16)]
     public delegate void _IDigitalAudioEvents_OnChannelErrorEventHandler([In] int hr, [In, MarshalAs(UnmanagedType.BStr)] string Message);
     
     /// <summary>

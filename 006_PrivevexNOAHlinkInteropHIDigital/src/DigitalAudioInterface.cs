@@ -136,6 +136,16 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
     }
     
     /// <summary>
+    /// Coclass interface: new DigitalAudio() creates a DigitalAudioClass through COM.
+    /// </summary>
+    [Guid("47C7A15C-2F0F-49D1-97E3-9B84102F6C4F")]
+    [ComImport()]
+    [CoClass(typeof(DigitalAudioClass))]
+    public interface DigitalAudio : IDigitalAudio, _IDigitalAudioEvents_Event
+    {
+    }
+    
+    /// <summary>
     /// Enum values cross the boundary as 32-bit integers, so every number here must match the
     /// component's. Renumbering or reordering changes what the device receives without any error.
     /// </summary>

@@ -322,7 +322,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
 
         public void Dispose()
         {
-            Finalize();
+            typeof(object).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this, null);
             // Stops the GC from running the finalizer again after this explicit cleanup.
             GC.SuppressFinalize(this);
         }
