@@ -44,6 +44,9 @@ namespace Tests
         {
             T events = device.Events<T>();
 
+            // Removing before any add changes nothing.
+            remove(events);
+
             // A handler added twice is called twice and needs two removes.
             add(events);
             add(events);

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using Xunit;
@@ -36,6 +37,28 @@ namespace Tests
             Assert.Equal(eventInterface, join.SourceInterface);
             Assert.Equal(eventInterface.Name + "_EventProvider", join.EventProvider.Name);
             Assert.Equal(coclass.Assembly, join.EventProvider.Assembly);
+        }
+
+        /// <summary>
+        /// A ComImport interface lays out its vtable from its own members alone, so a derived
+        /// interface must repeat every member of its base, in the base's order, before its own.
+        /// </summary>
+        [Fact]
+        public void EachDerivedInterfaceRepeatsItsBaseInSlotOrder()
+        {
+            foreach (Type part in new[] { typeof(General.General), typeof(Drv.NOAHlink_RS232_Drv), typeof(Sync.Sync), typeof(PWM.PWM), typeof(Async.Async), typeof(Audio.DigitalAudio) })
+                foreach (Type derived in part.Assembly.GetTypes())
+                    foreach (Type baseInterface in derived.GetInterfaces())
+                        if (derived.IsInterface && derived.IsImport && derived.GetCustomAttribute<CoClassAttribute>() == null && baseInterface.IsImport && baseInterface.Assembly == part.Assembly)
+                        {
+                            string[] baseSlots = Slots(baseInterface);
+                            Assert.Equal(baseSlots, Slots(derived).Take(baseSlots.Length));
+                        }
+        }
+
+        static string[] Slots(Type comInterface)
+        {
+            return Array.ConvertAll(comInterface.GetMethods(), m => m.Name);
         }
     }
 }

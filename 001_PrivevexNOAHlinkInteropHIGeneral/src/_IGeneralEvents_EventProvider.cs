@@ -54,6 +54,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
         {
             lock (this)
             {
+                if (this.m_aEventSinkHelpers == null) return;
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -103,6 +104,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
         {
             lock (this)
             {
+                if (this.m_aEventSinkHelpers == null) return;
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -145,6 +147,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
         {
             lock (this)
             {
+                if (this.m_aEventSinkHelpers == null) return;
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -187,6 +190,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
         {
             lock (this)
             {
+                if (this.m_aEventSinkHelpers == null) return;
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -229,6 +233,7 @@ namespace Privevex.NOAHlink.Interop.HI_General
         {
             lock (this)
             {
+                if (this.m_aEventSinkHelpers == null) return;
                 int count = this.m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {

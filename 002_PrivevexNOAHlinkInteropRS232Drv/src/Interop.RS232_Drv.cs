@@ -245,6 +245,15 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
     public interface INOAHlink_Ch_Drv2 : Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv {
         
+        [global::System.Runtime.InteropServices.DispIdAttribute(0)]
+        new object this[
+                    [global::System.Runtime.InteropServices.InAttribute()] int Index] {
+            [global::System.Runtime.InteropServices.DispIdAttribute(0)]
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
+        
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
         [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)1)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
@@ -252,6 +261,13 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
             "11d50a3a", MarshalCookie="")]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         new global::System.Collections.IEnumerator GetEnumerator();
+        
+        [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+        new int Count {
+            [global::System.Runtime.InteropServices.DispIdAttribute(1)]
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
         
         [global::System.Runtime.InteropServices.DispIdAttribute(2)]
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
@@ -430,12 +446,21 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         public virtual extern event _INOAHlink_Ch_DrvEvents_OnDataEventHandler OnData;
         [method: global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         public virtual extern event _INOAHlink_Ch_DrvEvents_OnChannelErrorEventHandler OnChannelError;
+        extern object Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv2.this[[global::System.Runtime.InteropServices.InAttribute()] int Index] {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
+            get;
+        }
+        extern int Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv2.Count {
+            [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
+            get;
+        }
         /// <summary>
         /// These explicit implementations serve callers that hold the object as INOAHlink_Ch_Drv.
         /// Because INOAHlink_Ch_Drv2 hides the base members with new, the public methods above
         /// answer for INOAHlink_Ch_Drv2 and these entries answer for the base interface. The
         /// indexer and Count have no public counterpart, so they can only be reached through an
-        /// INOAHlink_Ch_Drv reference.
+        /// interface reference.
         /// </summary>
         extern object Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv.this[[global::System.Runtime.InteropServices.InAttribute()] int Index] {
             [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

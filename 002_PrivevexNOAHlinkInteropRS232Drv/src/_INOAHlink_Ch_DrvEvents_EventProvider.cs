@@ -41,6 +41,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -80,6 +81,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {

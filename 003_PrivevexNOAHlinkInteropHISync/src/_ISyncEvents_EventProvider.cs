@@ -70,6 +70,7 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			System.Threading.Monitor.Enter(this);
 			try 
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int loop = 0; loop < count; loop++)
 				{
@@ -140,6 +141,7 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			System.Threading.Monitor.Enter(this);
 			try 
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int loop = 0; loop < count; loop++)
 				{
@@ -201,6 +203,7 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			System.Threading.Monitor.Enter(this);
 			try 
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int loop = 0; loop < count; loop++)
 				{
@@ -262,6 +265,7 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			System.Threading.Monitor.Enter(this);
 			try 
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int loop = 0; loop < count; loop++)
 				{
@@ -323,6 +327,7 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 			System.Threading.Monitor.Enter(this);
 			try 
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int loop = 0; loop < count; loop++)
 				{

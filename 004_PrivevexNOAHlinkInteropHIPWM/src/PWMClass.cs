@@ -216,6 +216,14 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         [DispId(31)]
         public virtual extern void LogoutQuiet([In] byte hNOAHlink);
 
+        [DispId(32)]
+        public virtual extern string Version
+        {
+            [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
+
         [MethodImpl(MethodImplOptions.InternalCall,
             MethodCodeType = MethodCodeType.Runtime)]
         [DispId(33)]
@@ -591,8 +599,8 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         extern void IPWM2.LogoutQuiet([In] byte hNOAHlink);
 
         /// <summary>
-        /// Read-only property reached only through an IPWM2 reference. Its getter returns a BSTR
-        /// that is converted to a managed string.
+        /// Read-only property for callers holding an IPWM2 reference; IPWM3 callers reach the public
+        /// Version above. Its getter returns a BSTR that is converted to a managed string.
         /// </summary>
         extern string IPWM2.Version
         {

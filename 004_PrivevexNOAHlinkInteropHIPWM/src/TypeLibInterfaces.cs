@@ -258,6 +258,14 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         [DispId(31)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void LogoutQuiet([In] byte hNOAHlink);
+        [DispId(32)]
+        string Version
+        {
+            [DispId(32)]
+            [MethodImpl(MethodImplOptions.InternalCall)]
+            [return: MarshalAs(UnmanagedType.BStr)]
+            get;
+        }
         [DispId(33)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         void DownloadMemory([In] byte hNOAHlink, [In] MemoryType MemType, [In] int Address, [In, Out, MarshalAs(UnmanagedType.SafeArray, SafeArraySubType = VarEnum.VT_UI1)] ref byte[] psaData);

@@ -46,6 +46,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -85,6 +86,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -124,6 +126,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -163,6 +166,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {
@@ -202,6 +206,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         {
             lock (this)
             {
+                if (m_aEventSinkHelpers == null) return;
                 int count = m_aEventSinkHelpers.Count;
                 for (int i = 0; i < count; i++)
                 {

@@ -60,6 +60,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				// Count is read before RemoveAt and covers sinks of every event kind, because all
 				// kinds share one list. So count <= 1 means the last sink of any kind is going,
 				// not just the last channel-error one.
@@ -120,6 +121,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
@@ -170,6 +172,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
@@ -221,6 +224,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
@@ -270,6 +274,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 			System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{

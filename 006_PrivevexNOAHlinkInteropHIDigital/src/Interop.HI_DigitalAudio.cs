@@ -57,6 +57,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
             System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				// The count is taken before removal, so a count of 1 means this was the last
 				// helper of any event kind. All five events share this one list and one connection
 				// point.
@@ -125,6 +126,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
             System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
@@ -178,6 +180,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
             System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
@@ -231,6 +234,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
             System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
@@ -284,6 +288,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
             System.Threading.Monitor.Enter(this);
 			try
 			{
+				if (m_aEventSinkHelpers == null) return;
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0; i < count; i++)
 				{
