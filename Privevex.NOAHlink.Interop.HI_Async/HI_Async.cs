@@ -294,11 +294,11 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// Called through COM when a channel error is reported. Any exception thrown by the
         /// subscriber is not caught here and goes back to the caller of this sink.
         /// </summary>
-        public void OnChannelError(int a, string b)
+        public void OnChannelError(int hr, string message)
         {
             if ((this.m_OnChannelErrorDelegate != null))
             {
-                this.m_OnChannelErrorDelegate(a, b);
+                this.m_OnChannelErrorDelegate(hr, message);
             }
         }
 
@@ -306,11 +306,11 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// Forwards a user event with all five values in the order received. This is the path by
         /// which an event sent with SendUserEvent would reach subscribers.
         /// </summary>
-        public void OnUserEvent(byte a, int b, int c, int d, int e)
+        public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4)
         {
             if ((this.m_OnUserEventDelegate != null))
             {
-                this.m_OnUserEventDelegate(a, b, c, d, e);
+                this.m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
             }
         }
 
@@ -318,11 +318,11 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// Forwards the power-off notice with its PowerOffSource unchanged. If no handler is set,
         /// the notice is lost.
         /// </summary>
-        public void OnPowerOff(PowerOffSource a)
+        public void OnPowerOff(PowerOffSource source)
         {
             if ((this.m_OnPowerOffDelegate != null))
             {
-                this.m_OnPowerOffDelegate(a);
+                this.m_OnPowerOffDelegate(source);
             }
         }
 
@@ -330,11 +330,11 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// Forwards the battery status values and text as received, without checking or converting
         /// them.
         /// </summary>
-        public void OnBatteryStatus(int a, int b, int c, string d)
+        public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message)
         {
             if ((this.m_OnBatteryStatusDelegate != null))
             {
-                this.m_OnBatteryStatusDelegate(a, b, c, d);
+                this.m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
             }
         }
 
@@ -342,11 +342,11 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// Forwards a system error with its NOAHlinkEvents code, number and text. As with the other
         /// handlers, subscriber exceptions are not caught here.
         /// </summary>
-        public void OnSysError(NOAHlinkEvents a, int b, string c)
+        public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString)
         {
             if ((this.m_OnSysErrorDelegate != null))
             {
-                this.m_OnSysErrorDelegate(a, b, c);
+                this.m_OnSysErrorDelegate(sysEvent, location, eventString);
             }
         }
     }

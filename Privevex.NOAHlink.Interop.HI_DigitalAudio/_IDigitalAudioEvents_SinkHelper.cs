@@ -29,20 +29,20 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
       m_OnSysErrorDelegate = null;
     }
 
-    public void OnChannelError(int errorCode, string errorText)
+    public void OnChannelError(int hr, string message)
     {
       // When no handler is set, the event is ignored and nothing is thrown back to the component.
       if (m_OnChannelErrorDelegate != null)
       {
-        m_OnChannelErrorDelegate(errorCode, errorText);
+        m_OnChannelErrorDelegate(hr, message);
       }
     }
 
-    public void OnUserEvent(byte eventId, int param1, int param2, int param3, int param4)
+    public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4)
     {
       if (m_OnUserEventDelegate != null)
       {
-        m_OnUserEventDelegate(eventId, param1, param2, param3, param4);
+        m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
       }
     }
 
@@ -54,19 +54,19 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
       }
     }
 
-    public void OnBatteryStatus(int value1, int value2, int value3, string statusText)
+    public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message)
     {
       if (m_OnBatteryStatusDelegate != null)
       {
-        m_OnBatteryStatusDelegate(value1, value2, value3, statusText);
+        m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
       }
     }
 
-    public void OnSysError(NOAHlinkEvents sysEvent, int errorCode, string errorText)
+    public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString)
     {
       if (m_OnSysErrorDelegate != null)
       {
-        m_OnSysErrorDelegate(sysEvent, errorCode, errorText);
+        m_OnSysErrorDelegate(sysEvent, location, eventString);
       }
     }
   }

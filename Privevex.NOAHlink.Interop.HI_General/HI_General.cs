@@ -25,18 +25,18 @@ namespace Privevex.NOAHlink.Interop.HI_General {
         /// </summary>
         public int m_dwCookie;
         
-        public void OnChannelError(int channel, string message) {
+        public void OnChannelError(int hr, string message) {
             // A null check guards every forwarder so an event with no registered handler returns
             // quietly instead of throwing a NullReferenceException back into the COM caller.
             if ((this.m_OnChannelErrorDelegate != null)) {
-                this.m_OnChannelErrorDelegate(channel, message);
+                this.m_OnChannelErrorDelegate(hr, message);
                 return;
             }
         }
         
-        public void OnUserEvent(byte eventId, int param1, int param2, int param3, int param4) {
+        public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4) {
             if ((this.m_OnUserEventDelegate != null)) {
-                this.m_OnUserEventDelegate(eventId, param1, param2, param3, param4);
+                this.m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
                 return;
             }
         }
@@ -48,16 +48,16 @@ namespace Privevex.NOAHlink.Interop.HI_General {
             }
         }
         
-        public void OnBatteryStatus(int status, int level, int value, string description) {
+        public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message) {
             if ((this.m_OnBatteryStatusDelegate != null)) {
-                this.m_OnBatteryStatusDelegate(status, level, value, description);
+                this.m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
                 return;
             }
         }
         
-        public void OnSysError(NOAHlinkEvents eventType, int errorCode, string message) {
+        public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString) {
             if ((this.m_OnSysErrorDelegate != null)) {
-                this.m_OnSysErrorDelegate(eventType, errorCode, message);
+                this.m_OnSysErrorDelegate(sysEvent, location, eventString);
                 return;
             }
         }

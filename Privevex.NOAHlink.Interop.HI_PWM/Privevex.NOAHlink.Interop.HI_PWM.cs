@@ -194,43 +194,43 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         /// </summary>
         public int m_dwCookie;
         
-        public void OnChannelError(int a, string b)
+        public void OnChannelError(int hr, string message)
         {
             if ((this.m_OnChannelErrorDelegate != null))
             {
-                this.m_OnChannelErrorDelegate(a, b);
+                this.m_OnChannelErrorDelegate(hr, message);
             }
         }
         
-        public void OnUserEvent(byte a, int b, int c, int d, int e)
+        public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4)
         {
             if ((this.m_OnUserEventDelegate != null))
             {
-                this.m_OnUserEventDelegate(a, b, c, d, e);
+                this.m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
             }
         }
         
-        public void OnPowerOff(PowerOffSource a)
+        public void OnPowerOff(PowerOffSource source)
         {
             if ((this.m_OnPowerOffDelegate != null))
             {
-                this.m_OnPowerOffDelegate(a);
+                this.m_OnPowerOffDelegate(source);
             }
         }
         
-        public void OnBatteryStatus(int a, int b, int c, string d)
+        public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message)
         {
             if ((this.m_OnBatteryStatusDelegate != null))
             {
-                this.m_OnBatteryStatusDelegate(a, b, c, d);
+                this.m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
             }
         }
         
-        public void OnSysError(NOAHlinkEvents a, int b, string c)
+        public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString)
         {
             if ((this.m_OnSysErrorDelegate != null))
             {
-                this.m_OnSysErrorDelegate(a, b, c);
+                this.m_OnSysErrorDelegate(sysEvent, location, eventString);
             }
         }
         

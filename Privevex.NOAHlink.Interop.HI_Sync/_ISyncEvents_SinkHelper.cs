@@ -29,17 +29,17 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
         /// Called from the COM side; the null check keeps an unsubscribed event from throwing back
         /// into the sender.
         /// </summary>
-        public void OnChannelError(Int32 errorCode, string errorText)
+        public void OnChannelError(Int32 hr, string message)
         {
             if(m_OnChannelErrorDelegate != null)
-                m_OnChannelErrorDelegate(errorCode, errorText);
+                m_OnChannelErrorDelegate(hr, message);
             return; 
         }
 
-        public void OnUserEvent(Byte eventId, Int32 data1, Int32 data2, Int32 data3, Int32 data4)
+        public void OnUserEvent(Byte senderTask, Int32 param1, Int32 param2, Int32 param3, Int32 param4)
         {
             if(m_OnUserEventDelegate != null)
-                m_OnUserEventDelegate(eventId, data1, data2, data3, data4);
+                m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
             return; 
         }
         public void OnPowerOff(PowerOffSource source) 
@@ -49,17 +49,17 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
             return; 
         }
 
-        public void OnBatteryStatus(Int32 value1, Int32 value2, Int32 value3, string text)
+        public void OnBatteryStatus(Int32 batteryLow, Int32 reminderMinutes, Int32 showMessageBox, string message)
         {
             if (m_OnBatteryStatusDelegate != null)
-                m_OnBatteryStatusDelegate(value1, value2, value3, text);
+                m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
             return; 
         }
 
-        public void OnSysError(NOAHlinkEvents sysEvent, Int32 errorCode, string errorText)
+        public void OnSysError(NOAHlinkEvents sysEvent, Int32 location, string eventString)
         {
             if (m_OnSysErrorDelegate != null)
-                m_OnSysErrorDelegate(sysEvent, errorCode, errorText);
+                m_OnSysErrorDelegate(sysEvent, location, eventString);
             return; 
         }
 

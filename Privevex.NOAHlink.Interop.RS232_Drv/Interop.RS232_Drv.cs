@@ -23,20 +23,20 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         /// it. An exception thrown by a handler leaves this call and reaches the COM caller as a
         /// failure result.
         /// </summary>
-        public void OnChannelError(int a) {
+        public void OnChannelError(int hresult_error) {
             if(m_OnChannelErrorDelegate != null) {
-                m_OnChannelErrorDelegate(a);
+                m_OnChannelErrorDelegate(hresult_error);
                 return;
             }
         }
         /// <summary>
         /// The array is passed by reference the whole way through, so a handler that assigns a new
-        /// array to a changes what the COM caller gets back. When several handlers are combined in
+        /// array to psaData changes what the COM caller gets back. When several handlers are combined in
         /// the delegate, each one sees the array left by the handler before it.
         /// </summary>
-        public void OnData(ref byte[] a) {
+        public void OnData(ref byte[] psaData) {
             if(m_OnDataDelegate != null) {
-                m_OnDataDelegate(ref a);
+                m_OnDataDelegate(ref psaData);
                 return;
             }
         }
