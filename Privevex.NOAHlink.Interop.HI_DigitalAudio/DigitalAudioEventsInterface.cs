@@ -9,7 +9,7 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
     /// DispId and only the DispIds, not member order, must match.
     /// </summary>
     [Guid("5D4704CA-7DEC-47D6-B3CD-8A3B1A8BC990")]
-    [TypeLibType(4096)]
+    [TypeLibType(TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     [InterfaceType(2)]
     public interface _IDigitalAudioEvents

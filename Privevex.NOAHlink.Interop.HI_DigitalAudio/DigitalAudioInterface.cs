@@ -6,12 +6,12 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
     
     
     /// <summary>
-    /// TypeLibType 4160 marks this interface dual and dispatchable. Early-bound calls use vtable
+    /// The TypeLibType flags mark this interface dual and dispatchable. Early-bound calls use vtable
     /// slots in declaration order, and late-bound calls use DispIds, so keep both the member order
     /// and the DispIds unchanged.
     /// </summary>
     [Guid("47C7A15C-2F0F-49D1-97E3-9B84102F6C4F")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport()]
     public interface IDigitalAudio
     {

@@ -12,7 +12,7 @@ namespace Privevex.NOAHlink.Interop.HI_General {
     /// </summary>
     [ComImport()]
     [Guid("4654568C-63F4-11D5-9D21-00D0B76688DD")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)))]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
     public interface IGeneral {
         
         /// <summary>
@@ -138,7 +138,7 @@ namespace Privevex.NOAHlink.Interop.HI_General {
     /// </summary>
     [ComImport()]
     [Guid("F0D387F0-7CFD-4DE0-B8AF-42AF14B317BF")]
-    [TypeLibType(((short)(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)))]
+    [TypeLibType(TypeLibTypeFlags.FOleAutomation | TypeLibTypeFlags.FDual)]
     public interface IGeneral2 : IGeneral {
         
         /// <summary>

@@ -11,7 +11,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
     /// The flag value sets COM type-library attributes for this interface. The GUID has to match
     /// the registered component or the cast from the COM object fails.
     /// </summary>
-    [TypeLibTypeAttribute(4160)]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [GuidAttribute("64D7FCEC-79D1-11D5-9D21-00D0B76688DD")]
     [ComImport()]
     public interface IPWM

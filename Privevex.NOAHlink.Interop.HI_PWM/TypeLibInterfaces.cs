@@ -5,13 +5,13 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
     using Privevex.NOAHlink.Interop.HI_Async;
 
     /// <summary>
-    /// Dual, dispatchable interface (4160 is FDual plus FDispatchable). The Guid is the IID the
+    /// Dual, dispatchable interface. The Guid is the IID the
     /// runtime queries for on a cast, so it must match the type library or the cast throws
     /// InvalidCastException. No member uses PreserveSig, so a failing HRESULT surfaces as a
     /// COMException; its ErrorCode is the value GetErrorString takes.
     /// </summary>
     [Guid("D9A70A12-E445-4263-9B31-F830BF9B497D")]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [ComImport]
     public interface IPWM2 : IPWM
     {
@@ -163,7 +163,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
     /// shifts every later slot.
     /// </summary>
     [ComImport]
-    [TypeLibType(4160)]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
     [Guid("637703E7-8C56-4E49-944B-8C6D81CEC9C3")]
     public interface IPWM3 : IPWM2
     {

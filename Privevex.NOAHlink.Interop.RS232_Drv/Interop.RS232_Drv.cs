@@ -58,7 +58,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.GuidAttribute("1634E182-CB7A-11D4-9D21-00D0B76688DD")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface INOAHlink_Ch {
         
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
@@ -118,7 +118,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("BFBDE360-0D82-11D5-9D21-00D0B76688DD")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface INOAHlink_Ch_Drv : global::System.Collections.IEnumerable {
         
         /// <summary>
@@ -139,7 +139,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         /// IEnumVARIANT into an IEnumerator, so foreach works over the collection.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)1)]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a", MarshalCookie="")]
@@ -242,7 +242,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     /// </summary>
     [global::System.Runtime.InteropServices.GuidAttribute("4461E345-A678-4E1F-BB5D-D86B2E80FAEA")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4160)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDual | global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface INOAHlink_Ch_Drv2 : Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv {
         
         [global::System.Runtime.InteropServices.DispIdAttribute(0)]
@@ -255,7 +255,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         }
         
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)1)]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a", MarshalCookie="")]
@@ -361,7 +361,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     /// </summary>
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.ComSourceInterfacesAttribute("Privevex.NOAHlink.Interop.RS232_Drv._INOAHlink_Ch_DrvEvents\0\0")]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)2)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FCanCreate)]
     [global::System.Runtime.InteropServices.GuidAttribute("9342866A-1228-11D5-9D21-00D0B76688DD")]
     [global::System.Runtime.InteropServices.ClassInterfaceAttribute(global::System.Runtime.InteropServices.ClassInterfaceType.None)]
     public class NOAHlink_RS232_DrvClass : Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv2, NOAHlink_RS232_Drv, _INOAHlink_Ch_DrvEvents_Event, Privevex.NOAHlink.Interop.RS232_Drv.INOAHlink_Ch_Drv {
@@ -372,7 +372,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         /// by the driver, not here.
         /// </summary>
         [global::System.Runtime.InteropServices.DispIdAttribute(-4)]
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)1)]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a", MarshalCookie="")]
@@ -467,7 +467,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
             [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.Struct)]
             get;
         }
-        [global::System.Runtime.InteropServices.TypeLibFuncAttribute((short)1)]
+        [global::System.Runtime.InteropServices.TypeLibFuncAttribute(global::System.Runtime.InteropServices.TypeLibFuncFlags.FRestricted)]
         [return: global::System.Runtime.InteropServices.MarshalAsAttribute(global::System.Runtime.InteropServices.UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler" +
             ", CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f" +
             "11d50a3a", MarshalCookie="")]
@@ -511,7 +511,7 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
     [global::System.Runtime.InteropServices.GuidAttribute("DA5F6C66-BBD2-11D4-9D21-00D0B76688DD")]
     [global::System.Runtime.InteropServices.ComImportAttribute()]
     [global::System.Runtime.InteropServices.InterfaceTypeAttribute(global::System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIDispatch)]
-    [global::System.Runtime.InteropServices.TypeLibTypeAttribute((short)4096)]
+    [global::System.Runtime.InteropServices.TypeLibTypeAttribute(global::System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     public interface _INOAHlink_Ch_DrvEvents {
 
         [global::System.Runtime.InteropServices.DispIdAttribute(1)]
