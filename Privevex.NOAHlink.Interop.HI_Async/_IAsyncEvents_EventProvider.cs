@@ -18,11 +18,8 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 		/// </summary>
 		private void Init()
 		{
-			System.Runtime.InteropServices.UCOMIConnectionPoint tmp = null;
-			System.Guid tmpGuid = new System.Guid(new byte[] { 0xc7, 0x86, 0x3c, 0x9b, 0x81, 0x55, 0x3a, 0x45, 0x82, 0xe4, 0x55, 0xb2, 0x91, 0x8e, 0xf7, 0x06 });
-			//IID_IAsyncEvents
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out tmp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)tmp;
+			System.Guid iid = typeof(_IAsyncEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		public void add_OnChannelError(_IAsyncEvents_OnChannelErrorEventHandler

@@ -14,11 +14,9 @@ namespace Privevex.NOAHlink.Interop.HI_DigitalAudio
 
 		private void Init()
 		{
-			UCOMIConnectionPoint tmp = null;
 			// IID of the event interface whose connection point this provider uses.
-			System.Guid g = new System.Guid(unchecked((int)0x5D4704CA), unchecked((short)0x7DEC), unchecked((short)0x47D6), unchecked((byte)0xB3), unchecked((byte)0xCD), unchecked((byte)0x8A), unchecked((byte)0x3B), unchecked((byte)0x1A), unchecked((byte)0x8B), unchecked((byte)0xC9), unchecked((byte)0x90));
-			m_ConnectionPointContainer.FindConnectionPoint(ref g, out tmp);
-			m_ConnectionPoint = (UCOMIConnectionPoint)tmp;
+			System.Guid g = typeof(_IDigitalAudioEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 

@@ -18,14 +18,11 @@ namespace Privevex.NOAHlink.Interop.HI_General
         /// </summary>
         private void Init()
         {
-            System.Runtime.InteropServices.UCOMIConnectionPoint cp;
-            System.Guid g;
-            // Built from its 16 raw bytes and passed by ref, as FindConnectionPoint requires.
-            g = new System.Guid(new byte[] { 142, 86, 84, 70, 244, 99, 213, 17, 157, 33, 0, 208, 183, 102, 136, 221 });
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-            // Kept so every add and remove can Advise and Unadvise on the same point until it is
+            // The IID of _IGeneralEvents, in a local because FindConnectionPoint takes it by ref.
+            System.Guid g = typeof(_IGeneralEvents).GUID;
+            // The point is kept so every add and remove can Advise and Unadvise on it until it is
             // released.
-            this.m_ConnectionPoint = (System.Runtime.InteropServices.UCOMIConnectionPoint)cp;
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref g, out this.m_ConnectionPoint);
             this.m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 

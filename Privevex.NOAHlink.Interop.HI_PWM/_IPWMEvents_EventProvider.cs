@@ -19,11 +19,8 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
 
         private void Init()
         {
-            UCOMIConnectionPoint cp;
-            // IID of _IPWMEvents.
-            Guid g = new Guid("64D7FCEE-79D1-11D5-9D21-00D0B76688DD");
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-            m_ConnectionPoint = cp;
+            Guid g = typeof(_IPWMEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new ArrayList();
         }
 

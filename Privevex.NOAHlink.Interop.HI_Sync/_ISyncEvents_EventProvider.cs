@@ -21,12 +21,10 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 		/// </summary>
 		private void Init()
 		{
-			UCOMIConnectionPoint comConnectionPoint = null;
 			// This is the interface ID handed to FindConnectionPoint. Every sink helper is advised
 			// on the point it returns.
-			Guid tmpGuid = new Guid(0xdc68ed4e, 0x2a72, 0x11d5, 0x9d, 0x21, 0x00, 0xd0, 0xb7, 0x66, 0x88, 0xdd);
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmpGuid, out comConnectionPoint);
-			m_ConnectionPoint = comConnectionPoint;
+			Guid iid = typeof(_ISyncEvents).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 		

@@ -14,11 +14,8 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
 
         private void Init()
         {
-            global::System.Runtime.InteropServices.UCOMIConnectionPoint cp;
-            // IID of _INOAHlink_Ch_DrvEvents.
-            global::System.Guid g = new global::System.Guid("DA5F6C66-BBD2-11D4-9D21-00D0B76688DD");
-            m_ConnectionPointContainer.FindConnectionPoint(ref g, out cp);
-            m_ConnectionPoint = cp;
+            global::System.Guid g = typeof(_INOAHlink_Ch_DrvEvents).GUID;
+            m_ConnectionPointContainer.FindConnectionPoint(ref g, out m_ConnectionPoint);
             m_aEventSinkHelpers = new global::System.Collections.ArrayList();
         }
 
