@@ -296,7 +296,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         public void OnChannelError(int hr, string message)
         {
-            if ((this.m_OnChannelErrorDelegate != null))
+            if (this.m_OnChannelErrorDelegate != null)
             {
                 this.m_OnChannelErrorDelegate(hr, message);
             }
@@ -308,7 +308,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4)
         {
-            if ((this.m_OnUserEventDelegate != null))
+            if (this.m_OnUserEventDelegate != null)
             {
                 this.m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
             }
@@ -320,7 +320,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         public void OnPowerOff(PowerOffSource source)
         {
-            if ((this.m_OnPowerOffDelegate != null))
+            if (this.m_OnPowerOffDelegate != null)
             {
                 this.m_OnPowerOffDelegate(source);
             }
@@ -332,7 +332,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message)
         {
-            if ((this.m_OnBatteryStatusDelegate != null))
+            if (this.m_OnBatteryStatusDelegate != null)
             {
                 this.m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
             }
@@ -344,7 +344,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
         /// </summary>
         public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString)
         {
-            if ((this.m_OnSysErrorDelegate != null))
+            if (this.m_OnSysErrorDelegate != null)
             {
                 this.m_OnSysErrorDelegate(sysEvent, location, eventString);
             }

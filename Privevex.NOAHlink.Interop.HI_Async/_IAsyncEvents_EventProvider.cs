@@ -64,7 +64,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
-					_IAsyncEvents_SinkHelper helper = ((_IAsyncEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+					_IAsyncEvents_SinkHelper helper = (_IAsyncEvents_SinkHelper)m_aEventSinkHelpers[i];
 					// Delegate Equals compares method and target, so a separately created delegate
 					// for the same method and object still matches.
 					if (helper.m_OnChannelErrorDelegate != null && helper.m_OnChannelErrorDelegate.Equals(handler))
@@ -122,7 +122,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
-					_IAsyncEvents_SinkHelper helper = ((_IAsyncEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+					_IAsyncEvents_SinkHelper helper = (_IAsyncEvents_SinkHelper)m_aEventSinkHelpers[i];
 					if (helper.m_OnUserEventDelegate != null && helper.m_OnUserEventDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
@@ -173,7 +173,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
-					_IAsyncEvents_SinkHelper helper = ((_IAsyncEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+					_IAsyncEvents_SinkHelper helper = (_IAsyncEvents_SinkHelper)m_aEventSinkHelpers[i];
 					if (helper.m_OnPowerOffDelegate != null && helper.m_OnPowerOffDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
@@ -225,7 +225,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
-					_IAsyncEvents_SinkHelper helper = ((_IAsyncEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+					_IAsyncEvents_SinkHelper helper = (_IAsyncEvents_SinkHelper)m_aEventSinkHelpers[i];
 					if (helper.m_OnBatteryStatusDelegate != null && helper.m_OnBatteryStatusDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);
@@ -275,7 +275,7 @@ namespace Privevex.NOAHlink.Interop.HI_Async
 				int count = m_aEventSinkHelpers.Count;
 				for (int i = 0;i < count;++i)
 				{
-					_IAsyncEvents_SinkHelper helper = ((_IAsyncEvents_SinkHelper)(m_aEventSinkHelpers[i]));
+					_IAsyncEvents_SinkHelper helper = (_IAsyncEvents_SinkHelper)m_aEventSinkHelpers[i];
 					if (helper.m_OnSysErrorDelegate != null && helper.m_OnSysErrorDelegate.Equals(handler))
 					{
 						m_aEventSinkHelpers.RemoveAt(i);

@@ -196,7 +196,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         
         public void OnChannelError(int hr, string message)
         {
-            if ((this.m_OnChannelErrorDelegate != null))
+            if (this.m_OnChannelErrorDelegate != null)
             {
                 this.m_OnChannelErrorDelegate(hr, message);
             }
@@ -204,7 +204,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         
         public void OnUserEvent(byte senderTask, int param1, int param2, int param3, int param4)
         {
-            if ((this.m_OnUserEventDelegate != null))
+            if (this.m_OnUserEventDelegate != null)
             {
                 this.m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
             }
@@ -212,7 +212,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         
         public void OnPowerOff(PowerOffSource source)
         {
-            if ((this.m_OnPowerOffDelegate != null))
+            if (this.m_OnPowerOffDelegate != null)
             {
                 this.m_OnPowerOffDelegate(source);
             }
@@ -220,7 +220,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         
         public void OnBatteryStatus(int batteryLow, int reminderMinutes, int showMessageBox, string message)
         {
-            if ((this.m_OnBatteryStatusDelegate != null))
+            if (this.m_OnBatteryStatusDelegate != null)
             {
                 this.m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
             }
@@ -228,7 +228,7 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
         
         public void OnSysError(NOAHlinkEvents sysEvent, int location, string eventString)
         {
-            if ((this.m_OnSysErrorDelegate != null))
+            if (this.m_OnSysErrorDelegate != null)
             {
                 this.m_OnSysErrorDelegate(sysEvent, location, eventString);
             }

@@ -33,34 +33,29 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
         {
             if(m_OnChannelErrorDelegate != null)
                 m_OnChannelErrorDelegate(hr, message);
-            return; 
         }
 
         public void OnUserEvent(Byte senderTask, Int32 param1, Int32 param2, Int32 param3, Int32 param4)
         {
             if(m_OnUserEventDelegate != null)
                 m_OnUserEventDelegate(senderTask, param1, param2, param3, param4);
-            return; 
         }
         public void OnPowerOff(PowerOffSource source) 
         { 
             if(m_OnPowerOffDelegate != null)
                 m_OnPowerOffDelegate(source);
-            return; 
         }
 
         public void OnBatteryStatus(Int32 batteryLow, Int32 reminderMinutes, Int32 showMessageBox, string message)
         {
             if (m_OnBatteryStatusDelegate != null)
                 m_OnBatteryStatusDelegate(batteryLow, reminderMinutes, showMessageBox, message);
-            return; 
         }
 
         public void OnSysError(NOAHlinkEvents sysEvent, Int32 location, string eventString)
         {
             if (m_OnSysErrorDelegate != null)
                 m_OnSysErrorDelegate(sysEvent, location, eventString);
-            return; 
         }
 
         /// <summary>

@@ -26,7 +26,6 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         public void OnChannelError(int hresult_error) {
             if(m_OnChannelErrorDelegate != null) {
                 m_OnChannelErrorDelegate(hresult_error);
-                return;
             }
         }
         /// <summary>
@@ -37,7 +36,6 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         public void OnData(ref byte[] psaData) {
             if(m_OnDataDelegate != null) {
                 m_OnDataDelegate(ref psaData);
-                return;
             }
         }
         /// <summary>
