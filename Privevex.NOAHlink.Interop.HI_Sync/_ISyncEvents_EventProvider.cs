@@ -11,8 +11,8 @@ namespace Privevex.NOAHlink.Interop.HI_Sync
 	/// </summary>
 	internal sealed class _ISyncEvents_EventProvider : _ISyncEvents_Event, IDisposable
 	{
-		private UCOMIConnectionPointContainer m_ConnectionPointContainer;	//maintains a list of helper classes - one helper class per sink.
-		private ArrayList				m_aEventSinkHelpers;
+		private UCOMIConnectionPointContainer m_ConnectionPointContainer;
+		private ArrayList				m_aEventSinkHelpers;	//maintains a list of helper classes - one helper class per sink.
 		private UCOMIConnectionPoint		m_ConnectionPoint;
 
 		/// <summary>
