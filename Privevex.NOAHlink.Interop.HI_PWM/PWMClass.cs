@@ -1,7 +1,6 @@
 namespace Privevex.NOAHlink.Interop.HI_PWM
 {
     using System;
-    using System.Diagnostics.CodeAnalysis;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using Privevex.NOAHlink.Interop.HI_Async;
