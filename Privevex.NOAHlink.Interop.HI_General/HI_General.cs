@@ -73,7 +73,7 @@ namespace Privevex.NOAHlink.Interop.HI_General {
     
     public enum CLOCK_TERMINATION : int {
         
-        EVENT = 0,
+        EVEN = 0,
         
         ODD = 1,
     }
