@@ -5,10 +5,10 @@ namespace Privevex.NOAHlink.Interop.HI_PWM
     using Privevex.NOAHlink.Interop.HI_Async;
 
     /// <summary>
-    /// Dual, dispatchable interface. The Guid is the IID the
-    /// runtime queries for on a cast, so it must match the type library or the cast throws
-    /// InvalidCastException. No member uses PreserveSig, so a failing HRESULT surfaces as a
-    /// COMException; its ErrorCode is the value GetErrorString takes.
+    /// Dual, dispatchable interface. The Guid is the IID the runtime queries for on a cast, so it
+    /// must match the type library or the cast throws InvalidCastException. No member uses
+    /// PreserveSig, so a failing HRESULT surfaces as a COMException; its ErrorCode is the value
+    /// GetErrorString takes.
     /// </summary>
     [Guid("D9A70A12-E445-4263-9B31-F830BF9B497D")]
     [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]

@@ -30,8 +30,8 @@ namespace Privevex.NOAHlink.Interop.RS232_Drv
         }
         /// <summary>
         /// The array is passed by reference the whole way through, so a handler that assigns a new
-        /// array to psaData changes what the COM caller gets back. When several handlers are combined in
-        /// the delegate, each one sees the array left by the handler before it.
+        /// array to psaData changes what the COM caller gets back. When several handlers are
+        /// combined in the delegate, each one sees the array left by the handler before it.
         /// </summary>
         public void OnData(ref byte[] psaData) {
             if(m_OnDataDelegate != null) {
